@@ -1,0 +1,588 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Xml.Linq;
+using System.ServiceModel;
+using System.ServiceModel.Channels;
+using Velvator.Model;
+using Velvator.Data;
+using Velvator.Shared;
+using Velvator.LPSClient.lps.cd.ws;
+
+
+namespace Velvator.LPSClient
+{
+    public class LPSClient : IDisposable
+    {
+        #region Fields
+
+        LPSCDWSSoapClient _ws;
+
+        #endregion
+
+        #region Properties
+
+        public LPSCDWSSoapClient LPSCDWS
+        {
+            get
+            {
+                if (_ws == null)
+                {
+                    _ws = InitializeServiceClient();
+                }
+
+                return _ws;
+            }
+        }
+
+        #endregion
+
+        #region Methods
+
+        private LPSCDWSSoapClient InitializeServiceClient()
+        {
+            var bind = new BasicHttpBinding(BasicHttpSecurityMode.None);
+            bind.ReaderQuotas.MaxStringContentLength = 819200;
+            var ep = new EndpointAddress(AppContext.Current.LPSParameters.ServiceURL);
+            var client = new LPSCDWSSoapClient(bind, ep);
+            return client;
+        }
+
+        public bool TestConnection()
+        {
+            try
+            {
+                string date = DateTime.Now.ToShortDateString();
+                string res = LPSCDWS.TestService(date);
+                if (res == date)
+                    return true;
+                else
+                    return false;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        public void SendVersion()
+        {
+
+            try
+            {
+                string vrs = "";
+                vrs = typeof(LPSDataExchangeService).Assembly.GetName().Version.ToString();
+
+                var response = LPSCDWS.SendClientVersion(AppContext.Current.OrgUnitData.OUID, vrs);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+
+        public void GetUsers()
+        {
+
+            string employees = LPSCDWS.GetUserAccounts(AppContext.Current.OrgUnitData.OUID);
+            SaveEmployees(employees);
+
+        }
+
+
+        public void ExchangeData()
+        {
+            try
+            {
+                AppContext.Current.LPSHasError = false;
+                AppContext.Current.LPSLog = " -> Početak razmene: " + DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss") + "\r\n";
+
+                WriteDataExchangelog("Preuzimanje korisničkih naloga.");
+                string employees = LPSCDWS.GetUserAccounts(AppContext.Current.OrgUnitData.OUID);
+
+                WriteDataExchangelog("Preuzeti korisnički nalozi.");
+
+                WriteDataExchangelog("Snimanje korisničkih naloga.");
+                SaveEmployees(employees);
+
+                WriteDataExchangelog("Snimljeni korisnički nalozi.");
+
+
+
+                //Preuzimanje crne liste
+                WriteDataExchangelog("Preuzimanje crne liste.");
+                int version = GetBlackListVersion();
+                string blackList = LPSCDWS.GetBlackList(AppContext.Current.OrgUnitData.OUID, version);
+
+                WriteDataExchangelog("Preuzeta crna lista.");
+                WriteDataExchangelog("Snimanje crne liste.");
+
+                SaveBlackList(blackList);
+                WriteDataExchangelog("Snimljena crna lista.");
+
+                using (var repo = new DeclarationRepository())
+                {
+                    WriteDataExchangelog("Deklaracije status: 029");
+                    List<int> declIDs = repo.GetLPS012DeclarationIDs();
+                    WriteDataExchangelog("Početak slanja. (" + declIDs.Count + ")");
+                    foreach (var declID in declIDs)
+                    {
+                        try
+                        {
+                            var declaration = repo.GetDeclarationFull(declID);
+                            var cdn = AppContext.Current.OrgUnitData.OUID + "21" + declaration.LRNNo;
+
+                            var docMessage = GenerateDocMessage(declaration);
+                            var response = LPSCDWS.SendCD(docMessage.ToString());
+                            var code = GetResponseCode(response);
+
+                            if (code == "0000")
+                            {
+                                repo.InsertLPSLogID(declID, (int)LPSStatus.Sent, "");
+                                var stresponse = LPSCDWS.SetCustDocStatus(cdn, (int)LPSStatus.ActivationSent, AppContext.Current.OrgUnitData.OUID);
+                            }
+                            else
+                            {
+                                WriteDataExchangelog("Greška pri slanju deklaracije!");
+                                var error = GetResponseError(response);
+                                repo.InsertLPSLogID(declID, (int)LPSStatus.Error, error);
+                            }
+                        }
+                        catch (Exception exp)
+                        {
+                            WriteDataExchangelog("Greška pri slanju deklaracije!");
+                            repo.InsertLPSLogID(declID, (int)LPSStatus.Error, exp.GetInnerExceptionMessage());
+                        }
+                    }
+
+                    List<int> declIDsNormal = repo.GetLPS029DeclarationIDs();
+                    WriteDataExchangelog("Početak slanja. (" + declIDsNormal.Count + ")");
+                    foreach (var declID in declIDsNormal)
+                    {
+                        try
+                        {
+                            var declaration = repo.GetDeclarationFull(declID);
+                            var cdn = AppContext.Current.OrgUnitData.OUID + "21" + declaration.LRNNo;
+
+                            var docMessage = GenerateDocMessage(declaration);
+                            var response = LPSCDWS.SendCD(docMessage.ToString());
+                            var code = GetResponseCode(response);
+
+                            if (code == "0000")
+                            {
+                                repo.InsertLPSLogID(declID, (int)LPSStatus.Sent, "");
+                                var stresponse = LPSCDWS.SetCustDocStatus(cdn, (int)LPSStatus.ActivationSent, AppContext.Current.OrgUnitData.OUID);
+                            }
+                            else
+                            {
+                                WriteDataExchangelog("Greška pri slanju deklaracije!");
+                                var error = GetResponseError(response);
+                                repo.InsertLPSLogID(declID, (int)LPSStatus.Error, error);
+                            }
+                        }
+                        catch (Exception exp)
+                        {
+                            WriteDataExchangelog("Greška pri slanju deklaracije!");
+                            repo.InsertLPSLogID(declID, (int)LPSStatus.Error, exp.GetInnerExceptionMessage());
+                        }
+                    }
+
+                    //Zaduživanje garancije
+
+                    WriteDataExchangelog("Zaduživanje garancije, status: 029");
+                    List<int> declIDs029Act = repo.GetLPS029ActivationDeclarationIDs();
+                    foreach (var declID in declIDs029Act)
+                    {
+                        WriteDataExchangelog("Početak slanja. (" + declIDs029Act.Count + ")");
+                        try
+                        {
+                            var declaration = repo.GetDeclarationFull(declID);
+                            var cdn = AppContext.Current.OrgUnitData.OUID + "21" + declaration.LRNNo;
+
+
+                            var response = LPSCDWS.ActivateNCTS2(cdn, AppContext.Current.OrgUnitData.OUID, declaration.MRN);
+                            var code = GetResponseCode(response);
+
+                            if (code == "0000")
+                            {
+                                repo.SetStatusLPSLogID(declID, (int)LPSStatus.ActivationSent);
+                            }
+                            else
+                            {
+                                WriteDataExchangelog("Greška pri zaduživanju garancije!");
+                                var error = GetResponseError(response);
+                                repo.InsertLPSLogID(declID, (int)LPSStatus.Error, error);
+                            }
+                        }
+                        catch (Exception exp)
+                        {
+                            WriteDataExchangelog("Greška pri zaduživanju garancije!");
+                            repo.InsertLPSLogID(declID, (int)LPSStatus.Error, exp.GetInnerExceptionMessage());
+                        }
+
+                    }
+
+                    //Razadživanje garancije
+                    WriteDataExchangelog("Razaduživanje garancije, status: 045");
+                    List<int> declIDs045 = repo.GetLPS045DeclarationIDs();
+                    foreach (var declID in declIDs045)
+                    {
+                        try
+                        {
+                            WriteDataExchangelog("Početak slanja. (" + declIDs045.Count + ")");
+                            var declaration = repo.GetDeclarationFull(declID);
+                            var cdn = AppContext.Current.OrgUnitData.OUID + "21" + declaration.LRNNo;
+
+
+                            var response = LPSCDWS.ReleaseNCTS(cdn, AppContext.Current.OrgUnitData.OUID);
+                            var code = GetResponseCode(response);
+
+                            if (code == "0000")
+                            {
+                                repo.SetStatusLPSLogID(declID, (int)LPSStatus.Closed);
+                            }
+                            else
+                            {
+                                WriteDataExchangelog("Greška pri razaduživanju garancije!");
+                                var error = GetResponseError(response);
+                                repo.InsertLPSLogID(declID, (int)LPSStatus.Error, error);
+                            }
+                        }
+                        catch (Exception exp)
+                        {
+                            WriteDataExchangelog("Greška pri razaduživanju garancije!");
+                            repo.InsertLPSLogID(declID, (int)LPSStatus.Error, exp.GetInnerExceptionMessage());
+                        }
+                    }
+
+
+
+
+
+
+                }
+                WriteDataExchangelog("Kraj razmene" + DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss"));
+            }
+            catch (Exception exp)
+            {
+                AppContext.Current.LPSHasError = true;
+                WriteDataExchangelog("Nepredviđena greška u razmeni podataka! RAZMENA OBUSTAVLJENA!\r\nGreška:\r\n" + exp.GetInnerExceptionMessage());
+            }
+        }
+
+
+        private void SaveEmployees(string employees)
+        {
+            using (var repository = new EmployeeRepository())
+            {
+                XDocument batches = XDocument.Parse(employees);
+                var empIDSs = batches.Descendants("Employee").Select(e => e.Attribute("EmpID").Value);
+                var removed = repository.AllIncluding(e => e.UserAccount, e => e.UserRoles).Where(e => !empIDSs.Contains(e.EmpID));
+                foreach (Employee emp in removed.ToList())
+                {
+                    if (emp.UserAccount != null)
+                    {
+                        repository.DeleteUserAccount(emp.UserAccount);
+                    }
+
+                    foreach (UserRole role in emp.UserRoles)
+                    {
+                        repository.DeleteUserRole(role);
+                    }
+                }
+
+                var roles = repository.GetAllRoles();
+
+                repository.Save();
+
+                foreach (XElement epm in batches.Descendants("Employee"))
+                {
+                    string empID = epm.Attribute("EmpID").Value;
+                    Employee em = repository.AllIncluding(e => e.UserAccount, e => e.UserRoles).FirstOrDefault(e => e.EmpID == empID);
+                    if (em == null)
+                    {
+                        em = repository.CreateEmployee();
+                        em.EmpID = epm.Attribute("EmpID").Value;
+                        em.FirstName = epm.Element("FirstName").Value;
+                        em.LastName = epm.Element("LastName").Value;
+                        em.CRNo = epm.Element("CRNo").Value;
+                    }
+                    if (em.UserAccount != null)
+                    {
+                        repository.DeleteUserAccount(em.UserAccount);
+                    }
+
+                    foreach (XElement account in epm.Element("UserAccounts").Descendants("UserAccount"))
+                    {
+                        UserAccount acc = new UserAccount();
+                        acc.EmpID = empID;
+                        acc.Usrn = account.Element("Username").Value;
+                        acc.Pwd = account.Element("Password").Value;
+                        em.UserAccount = acc;
+                    }
+
+
+                    foreach (UserRole url in em.UserRoles.ToList())
+                    {
+                        repository.DeleteUserRole(url);
+                    }
+
+                    em.UserRoles.Clear();
+                    foreach (XElement role in epm.Element("UserRoles").Descendants("Role"))
+                    {
+                        if (roles.Select(r => r.RoleID).Contains(role.Element("RoleID").Value))
+                            em.UserRoles.Add(new UserRole { EmpID = empID, RoleID = role.Element("RoleID").Value, EnableDate = DateTime.Now, RoleStatus = 1 });
+                    }
+
+                    repository.Save();
+
+                }
+
+            }
+
+        }
+
+        private int GetBlackListVersion()
+        {
+            using (var repository = new BlackListRepository())
+            {
+                int currentVersion = repository.BlackLists.Select(v => v.Version).DefaultIfEmpty(0).Max();
+                return currentVersion;
+            }
+        }
+
+        private void SaveBlackList(string blackList)
+        {
+            using (var repository = new BlackListRepository())
+            {
+                XDocument batches = XDocument.Parse(blackList);
+
+                foreach (XElement info in batches.Descendants("Partner"))
+                {
+                    string pib = info.Element("PartnerTIN").Value;
+                    int status = ParseInt(info.Element("Status").Value);
+                    BlackList bl = repository.BlackLists.FirstOrDefault(l => l.PartnerTIN == pib);
+                    if (status == 0 && bl != null)
+                    {
+                        repository.DeleteBlackList(bl);
+                    }
+                    else if (status != 0)
+                    {
+                        if (bl == null)
+                        {
+                            bl = repository.CreateBlackList();
+                        }
+
+                        bl.PartnerTIN = info.Element("PartnerTIN").Value;
+                        bl.PartnerName = info.Element("PartnerName").Value;
+                        bl.StatusID = ParseInt(info.Element("Status").Value);
+                        bl.Remark = info.Element("Remark").Value;
+                        bl.Version = ParseInt(info.Element("Version").Value);
+
+                        repository.Save();
+                    }
+                }
+            }
+        }
+
+        private int ParseInt(string value)
+        {
+            int res = 0;
+            int.TryParse(value, out res);
+            return res;
+        }
+
+        private XElement GenerateDocMessage(Declaration declaration)
+        {
+            XElement lpsCDMessage = new XElement("LPSCDMessage");
+            XElement header = new XElement("Header", new XElement("SenderID", AppContext.Current.OrgUnitData.OUID), new XElement("SenderName", AppContext.Current.OrgUnitData.Name));
+            XElement body = new XElement("Body");
+            XElement customDocument = new XElement("CustomsDocument", new XAttribute("CustDocNo", AppContext.Current.OrgUnitData.OUID + "21" + declaration.LRNNo), new XAttribute("UID", AppContext.Current.OrgUnitData.OUID));
+            XElement cdHeader = new XElement("CDHeader");
+
+            string impexTin = "";
+            string impexName = "";
+            string impexAddres = "";
+            string p2name = "";
+            string p3name = "";
+            string p3tin = "";
+
+            impexTin = declaration.PrincipalTIN;
+            impexName = declaration.PrincipalName;
+            impexAddres = declaration.PrincipalCity + ", " + declaration.PrincipalStreet;
+            p2name = declaration.PrincipalName + "," + declaration.PrincipalTIN;
+
+            if (declaration.ConsigneeName == null)
+            {
+                if (declaration.DeclGoodsItems.FirstOrDefault().ConsigneeName != null)
+                {
+                    p3tin = declaration.DeclGoodsItems.FirstOrDefault().ConsigneeName + "," + (declaration.DeclGoodsItems.FirstOrDefault().ConsigneeTIN ?? "");
+                }
+            }
+            else
+            {
+                p3tin = declaration.ConsigneeName + "," + (declaration.ConsigneeTIN ?? "");
+            }
+
+            if (declaration.ConsignorName == null)
+            {
+                if (declaration.DeclGoodsItems.FirstOrDefault().ConsignorName != null)
+                {
+                    p3name = declaration.DeclGoodsItems.FirstOrDefault().ConsignorName + "," + (declaration.DeclGoodsItems.FirstOrDefault().ConsignorTIN ?? "");
+                }
+            }
+            else
+            {
+                p3name = declaration.ConsignorName + "," + (declaration.ConsignorTIN ?? "");
+            }
+
+
+
+            cdHeader.Add(new XElement("DocDate", declaration.DeclDate));
+            cdHeader.Add(new XElement("CustDocType", "5"));
+            cdHeader.Add(new XElement("CustProc", GetCustomsProcedure(declaration.DeclType)));
+            cdHeader.Add(new XElement("CODecl", declaration.CODept.Length >= 5 ? declaration.CODept.Substring(declaration.CODept.Length - 5, 5) : declaration.CODept));
+            cdHeader.Add(new XElement("COFor", declaration.CODest.Length >= 5 ? declaration.CODest.Substring(declaration.CODest.Length - 5, 5) : declaration.CODest));
+
+            cdHeader.Add(new XElement("Partner", new XElement("PartnerID", impexTin), new XElement("Name", impexName), new XElement("Address", impexAddres)));
+
+            cdHeader.Add(new XElement("GoodsValue", declaration.DeclGoodsItems.Sum(i => i.ItemPrice)));
+            cdHeader.Add(new XElement("GoodsDescr", CreateGoodsDescr(declaration)));
+            cdHeader.Add(new XElement("Bruto", declaration.TotalGrossMass));
+            cdHeader.Add(new XElement("Neto", declaration.DeclGoodsItems.Sum(i => i.NetMass)));
+            cdHeader.Add(new XElement("PackageNo", declaration.TotalPack));
+            cdHeader.Add(new XElement("GoodsItemsNo", declaration.TotalItems));
+            cdHeader.Add(new XElement("EmpID", declaration.EmpID));
+            cdHeader.Add(new XElement("PosNo", declaration.PositionMark));
+            cdHeader.Add(new XElement("ValueCurrency", ""));
+            cdHeader.Add(new XElement("ExcRate", 0));
+            cdHeader.Add(new XElement("CustomsNo", declaration.MRN));
+            cdHeader.Add(new XElement("ImpEx", p2name));
+            cdHeader.Add(new XElement("Consignor", p3name));
+            cdHeader.Add(new XElement("Consegnee", p3tin));
+            cdHeader.Add(new XElement("TOD", ""));
+            cdHeader.Add(new XElement("TODPlace", ""));
+            cdHeader.Add(new XElement("MOT", declaration.TranspModeInland));
+            cdHeader.Add(new XElement("VehicleNo", declaration.IdentMeanDept));
+            cdHeader.Add(new XElement("CountryFrom", declaration.CountryDispatch));
+            cdHeader.Add(new XElement("CountryTo", declaration.CountryDest));
+            cdHeader.Add(new XElement("RefNo", declaration.ComRefNo));
+            cdHeader.Add(new XElement("PackageDescr", ""));
+            if (declaration.TransporterName != null && !String.IsNullOrEmpty(declaration.TransporterName))
+            {
+                string tran_id = declaration.TransporterTIN;
+                string tr_name = declaration.TransporterName;
+                cdHeader.Add(new XElement("Transporter", new XElement("TransporterID", tran_id), new XElement("TransporterName", tr_name)));
+            }
+            if (declaration.InvoicingPartyTIN != null && !String.IsNullOrEmpty(declaration.InvoicingPartyTIN))
+            {
+                string dt_id = declaration.InvoicingPartyTIN;
+                string dt_name = declaration.InvoicingPartyName;
+                cdHeader.Add(new XElement("InvoicingParty", new XElement("InvoicingPartyID", dt_id), new XElement("InvoicingPartyName", dt_name)));
+            }
+            cdHeader.Add(new XElement("DTFee", declaration.EstCustDebt));
+            cdHeader.Add(new XElement("DTFeeType", ""));
+            cdHeader.Add(new XElement("GRN", GetGRN(declaration)));
+            cdHeader.Add(new XElement("GAccCode", GetGuaranteeAccessCode(declaration)));
+            
+            customDocument.Add(cdHeader);
+            body.Add(customDocument);
+            lpsCDMessage.Add(header);
+            lpsCDMessage.Add(body);
+
+            return lpsCDMessage;
+        }
+
+        private string CreateGoodsDescr(Declaration declaration)
+        {
+            var item = declaration.DeclGoodsItems.FirstOrDefault();
+            return item.GoodsDesc;
+        }
+
+        private int GetCustomsProcedure(string declType)
+        {
+            switch (declType)
+            {
+                case "NT":
+                    return 301;
+                case "NTATA":
+                    return 303;
+                case "NTCIM":
+                    return 304;
+                case "NTTIR":
+                    return 302;
+                case "T-":
+                    return 304;
+                case "T1":
+                    return 305;
+                case "T2":
+                    return 307;
+                case "T2F":
+                    return 308;
+                case "T2SM":
+                    return 309;
+                case "TIR":
+                    return 310;
+                default:
+                    return 300;
+            }
+        }
+
+        private string GetGRN(Declaration declaration)
+        {
+            DeclGuarantee guarantee = declaration.DeclGuarantees.FirstOrDefault();
+            return guarantee != null ? guarantee.GRN : "";
+        }
+
+        private string GetGuaranteeAccessCode(Declaration declaration)
+        {
+            DeclGuarantee guarantee = declaration.DeclGuarantees.FirstOrDefault();
+            return guarantee != null ? guarantee.AccessCode : "";
+        }
+
+        private string GetResponseCode(string response)
+        {
+            try
+            {
+                XDocument res = XDocument.Parse(response);
+                return res.Element("ResponseMessage").Element("Result").Element("Code").Value;
+            }
+            catch (Exception)
+            {
+                return "";
+            }
+        }
+
+        private string GetResponseError(string response)
+        {
+            try
+            {
+                XDocument res = XDocument.Parse(response);
+                return res.Element("ResponseMessage").Element("ErrorMessage").Element("Message").Value;
+            }
+            catch (Exception)
+            {
+                return "";
+            }
+        }
+
+
+        private void WriteDataExchangelog(string message)
+        {
+            AppContext.Current.LPSLog += "\r\n -> " + message;
+        }
+
+
+        #endregion
+
+        #region IDisposable Members
+
+        public void Dispose()
+        {
+        }
+
+        #endregion
+
+
+    }
+}
