@@ -346,7 +346,7 @@ namespace Velvator.LPSClient
         {
             using (var repository = new BlackListRepository())
             {
-                int currentVersion = repository.BlackLists.Select(v => v.Version).DefaultIfEmpty(0).Max();
+                int currentVersion = repository.BlackLists.Max(v => (int?)v.Version) ?? 0;
                 return currentVersion;
             }
         }

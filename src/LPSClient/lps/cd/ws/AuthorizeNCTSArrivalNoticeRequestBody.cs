@@ -1,0 +1,33 @@
+namespace Velvator.LPSClient.lps.cd.ws {
+    using System.Runtime.Serialization;
+    using System.ServiceModel;
+    using System.ComponentModel;
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://tempuri.org/")]
+    public class AuthorizeNCTSArrivalNoticeRequestBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public string mrn;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=1)]
+        public string caid;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=2)]
+        public string ouID;
+        
+        public AuthorizeNCTSArrivalNoticeRequestBody() {
+        }
+        
+        public AuthorizeNCTSArrivalNoticeRequestBody(string mrn, string caid, string ouID) {
+            this.mrn = mrn;
+            this.caid = caid;
+            this.ouID = ouID;
+        }
+    }
+}

@@ -1,0 +1,24 @@
+namespace Velvator.LPSClient.lps.cd.ws {
+    using System.ServiceModel;
+    using System.ComponentModel;
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public class ReleaseNCTSRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="ReleaseNCTS", Namespace="http://tempuri.org/", Order=0)]
+        public Velvator.LPSClient.lps.cd.ws.ReleaseNCTSRequestBody Body;
+        
+        public ReleaseNCTSRequest() {
+        }
+        
+        public ReleaseNCTSRequest(Velvator.LPSClient.lps.cd.ws.ReleaseNCTSRequestBody Body) {
+            this.Body = Body;
+        }
+    }
+}

@@ -1,0 +1,33 @@
+namespace Velvator.LPSClient.lps.cd.ws {
+    using System.Runtime.Serialization;
+    using System.ServiceModel;
+    using System.ComponentModel;
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://tempuri.org/")]
+    public class SetCustDocStatusRequestBody {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public string custDocNo;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=1)]
+        public int status;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=2)]
+        public string ouid;
+        
+        public SetCustDocStatusRequestBody() {
+        }
+        
+        public SetCustDocStatusRequestBody(string custDocNo, int status, string ouid) {
+            this.custDocNo = custDocNo;
+            this.status = status;
+            this.ouid = ouid;
+        }
+    }
+}
