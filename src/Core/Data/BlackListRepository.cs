@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Velvator.Model;
 
@@ -7,6 +8,7 @@ namespace Velvator.Data
     public class BlackListRepository : IDisposable
     {
         readonly VelvatorContext _context = new VelvatorContext();
+        readonly List<BlackList> _created = new List<BlackList>();
 
         #region Properties
 
@@ -22,10 +24,13 @@ namespace Velvator.Data
 
         #region Methods
 
+        /// <summary>
+        /// The new partner is added at the next Save, once its key is set.
+        /// </summary>
         public BlackList CreateBlackList()
         {
             var blackList = new BlackList();
-            _context.BlackLists.Add(blackList);
+            _created.Add(blackList);
             return blackList;
         }
 
@@ -40,6 +45,8 @@ namespace Velvator.Data
 
         public void Save()
         {
+            _context.BlackLists.AddRange(_created);
+            _created.Clear();
             _context.SaveChanges();
         }
 

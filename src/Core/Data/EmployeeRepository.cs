@@ -10,6 +10,7 @@ namespace Velvator.Data
     public class EmployeeRepository : IDisposable
     {
         readonly VelvatorContext _context = new VelvatorContext();
+        readonly List<Employee> _created = new List<Employee>();
 
         #region Methods
 
@@ -29,10 +30,13 @@ namespace Velvator.Data
             return _context.Roles.ToList();
         }
 
+        /// <summary>
+        /// The new employee is added at the next Save, once its key is set.
+        /// </summary>
         public Employee CreateEmployee()
         {
             var employee = new Employee();
-            _context.Employees.Add(employee);
+            _created.Add(employee);
             return employee;
         }
 
@@ -48,6 +52,8 @@ namespace Velvator.Data
 
         public void Save()
         {
+            _context.Employees.AddRange(_created);
+            _created.Clear();
             _context.SaveChanges();
         }
 
