@@ -1,8 +1,6 @@
 using System.ComponentModel.Composition;
-using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.Prism.MefExtensions.Modularity;
 using Microsoft.Practices.Prism.Modularity;
-using Microsoft.Practices.Prism.Regions;
 using Velvator.Modularity;
 
 namespace Velvator.Shared

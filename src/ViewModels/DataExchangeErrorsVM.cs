@@ -8,7 +8,6 @@ using CommonServiceLocator;
 using GalaSoft.MvvmLight.Command;
 using Velvator.Shared;
 using Velvator.Model;
-using Velvator.Resources;
 using Velvator.Data;
 using Telerik.Windows.Controls;
 using System.Collections.ObjectModel;
@@ -183,10 +182,10 @@ namespace Velvator.ViewModels
             {
                 using (var repDecl = new LPSLogRepository())
                 {
-                    // The first log row with the same DID is used, whatever its status; with no
-                    // matching row, log is null and the next line throws.
-                    var log = repDecl.All.Where(l => l.DID == decl.DID).FirstOrDefault();
-                    SelectedErrorMessage = log.ErrorMessage;
+                    // The declaration's status-9 row gives the text; with none left (after Reset)
+                    // the text is empty.
+                    var log = repDecl.All.Where(l => l.DID == decl.DID && l.LPSStatus == 9).FirstOrDefault();
+                    SelectedErrorMessage = log != null ? log.ErrorMessage : "";
                 }
             }
         }

@@ -7,8 +7,6 @@ using System.Windows.Media.Animation;
 using Velvator.ViewModels;
 
 using GalaSoft.MvvmLight.Messaging;
-using Telerik.Windows.Controls.GridView;
-using Telerik.Windows.Data;
 using Telerik.Windows.Controls;
 using System.Windows.Threading;
 using System.Threading;

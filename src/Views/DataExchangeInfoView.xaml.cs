@@ -5,7 +5,6 @@ using System.Windows.Media.Animation;
 using Telerik.Windows.Controls;
 using Velvator.ViewModels;
 using GalaSoft.MvvmLight.Messaging;
-using Velvator.Resources;
 
 namespace Velvator.Views
 {
