@@ -34,9 +34,8 @@ namespace Velvator.Tests
             _server.Stop();
         }
 
-        static void RunExchange()
+        static void RunExchange(LPSClientManager manager)
         {
-            var manager = new LPSClientManager();
             manager.StartDataExchange();
             Thread.Sleep(200);
             while (manager.IsWorking)
@@ -55,7 +54,7 @@ namespace Velvator.Tests
             int refused029 = Database.AddDeclaration("029", "LRN029B", null);
             int released045 = Database.AddDeclaration("045", "LRN045", "GRN045", LPSStatus.ActivationSent);
 
-            RunExchange();
+            RunExchange(new LPSClientManager());
 
             using (var repo = new LPSLogRepository())
             {
@@ -124,14 +123,7 @@ namespace Velvator.Tests
             Database.AddDeclaration("012");
             bool lost = false;
             manager.ConnectionLost += (sender, e) => lost = true;
-            manager.StartDataExchange();
-            Thread.Sleep(200);
-            while (manager.IsWorking)
-            {
-                Thread.Sleep(100);
-            }
-
-            manager.StopDataExchange();
+            RunExchange(manager);
             Assert.True(lost);
             using (var repo = new LPSLogRepository())
             {
