@@ -54,11 +54,15 @@ namespace Velvator.Tests
             int refused029 = Database.AddDeclaration("029", "LRN029B", null);
             int released045 = Database.AddDeclaration("045", "LRN045", "GRN045", LPSStatus.ActivationSent);
 
-            RunExchange(new LPSClientManager());
+            var manager = new LPSClientManager();
+            RunExchange(manager);
+            int sentAfterRestart = Database.AddDeclaration("012", "LRN012B");
+            RunExchange(manager);
 
             using (var repo = new LPSLogRepository())
             {
                 var logs = repo.All.ToList();
+                Assert.Equal((int)LPSStatus.Sent, logs.Single(l => l.DID == sentAfterRestart).LPSStatus);
                 Assert.Equal((int)LPSStatus.Sent, logs.Single(l => l.DID == sent012).LPSStatus);
                 Assert.Equal((int)LPSStatus.ActivationSent, logs.Single(l => l.DID == sent029).LPSStatus);
                 Assert.Equal("Dokument ne navodi garanciju.", logs.Single(l => l.DID == refused029 && l.LPSStatus == (int)LPSStatus.Error).ErrorMessage);
@@ -115,6 +119,13 @@ namespace Velvator.Tests
         [Fact]
         public void LostConnectionExchangesNothing()
         {
+            var failing = new LPSClientManager();
+            var failed = new ManualResetEvent(false);
+            failing.ConnectionEstablished += (sender, e) => throw new InvalidOperationException();
+            failing.ConnectionLost += (sender, e) => failed.Set();
+            RunExchange(failing);
+            Assert.True(failed.WaitOne(5000));
+
             var manager = new LPSClientManager();
             Assert.True(manager.CheckServiceConnection());
             _server.Stop();

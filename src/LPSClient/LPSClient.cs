@@ -41,9 +41,10 @@ namespace Velvator.LPSClient
 
         private LPSCDWSSoapClient InitializeServiceClient()
         {
-            var bind = new BasicHttpBinding(BasicHttpSecurityMode.None);
-            bind.ReaderQuotas.MaxStringContentLength = 819200;
             var ep = new EndpointAddress(AppContext.Current.LPSParameters.ServiceURL);
+            // An https URL gets TLS with the server's certificate checked.
+            var bind = new BasicHttpBinding(ep.Uri.Scheme == Uri.UriSchemeHttps ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None);
+            bind.ReaderQuotas.MaxStringContentLength = 819200;
             var client = new LPSCDWSSoapClient(bind, ep);
             return client;
         }
@@ -577,8 +578,24 @@ namespace Velvator.LPSClient
 
         #region IDisposable Members
 
+        /// <summary>
+        /// Closes the service channel; the next call opens a new one.
+        /// </summary>
         public void Dispose()
         {
+            if (_ws != null)
+            {
+                try
+                {
+                    _ws.Close();
+                }
+                catch (Exception)
+                {
+                    _ws.Abort();
+                }
+
+                _ws = null;
+            }
         }
 
         #endregion

@@ -110,7 +110,7 @@ namespace Velvator.LPSClient
         }
         void _backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            
+            if (e.Error != null && ConnectionLost != null) ConnectionLost(this, EventArgs.Empty);
         }
     }
 }
