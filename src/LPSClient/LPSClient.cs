@@ -276,9 +276,9 @@ namespace Velvator.LPSClient
         {
             using (var repository = new EmployeeRepository())
             {
-                XDocument batches = XDocument.Parse(employees);
-                var empIDSs = batches.Descendants("Employee").Select(e => e.Attribute("EmpID").Value);
-                var removed = repository.AllIncluding(e => e.UserAccount, e => e.UserRoles).Where(e => !empIDSs.Contains(e.EmpID));
+                XDocument document = XDocument.Parse(employees);
+                var empIDs = document.Descendants("Employee").Select(e => e.Attribute("EmpID").Value);
+                var removed = repository.AllIncluding(e => e.UserAccount, e => e.UserRoles).Where(e => !empIDs.Contains(e.EmpID));
                 foreach (Employee emp in removed.ToList())
                 {
                     if (emp.UserAccount != null)
@@ -296,24 +296,24 @@ namespace Velvator.LPSClient
 
                 repository.Save();
 
-                foreach (XElement epm in batches.Descendants("Employee"))
+                foreach (XElement empElement in document.Descendants("Employee"))
                 {
-                    string empID = epm.Attribute("EmpID").Value;
+                    string empID = empElement.Attribute("EmpID").Value;
                     Employee em = repository.AllIncluding(e => e.UserAccount, e => e.UserRoles).FirstOrDefault(e => e.EmpID == empID);
                     if (em == null)
                     {
                         em = repository.CreateEmployee();
-                        em.EmpID = epm.Attribute("EmpID").Value;
-                        em.FirstName = epm.Element("FirstName").Value;
-                        em.LastName = epm.Element("LastName").Value;
-                        em.CRNo = epm.Element("CRNo").Value;
+                        em.EmpID = empElement.Attribute("EmpID").Value;
+                        em.FirstName = empElement.Element("FirstName").Value;
+                        em.LastName = empElement.Element("LastName").Value;
+                        em.CRNo = empElement.Element("CRNo").Value;
                     }
                     if (em.UserAccount != null)
                     {
                         repository.DeleteUserAccount(em.UserAccount);
                     }
 
-                    foreach (XElement account in epm.Element("UserAccounts").Descendants("UserAccount"))
+                    foreach (XElement account in empElement.Element("UserAccounts").Descendants("UserAccount"))
                     {
                         UserAccount acc = new UserAccount();
                         acc.EmpID = empID;
@@ -323,13 +323,13 @@ namespace Velvator.LPSClient
                     }
 
 
-                    foreach (UserRole url in em.UserRoles.ToList())
+                    foreach (UserRole userRole in em.UserRoles.ToList())
                     {
-                        repository.DeleteUserRole(url);
+                        repository.DeleteUserRole(userRole);
                     }
 
                     em.UserRoles.Clear();
-                    foreach (XElement role in epm.Element("UserRoles").Descendants("Role"))
+                    foreach (XElement role in empElement.Element("UserRoles").Descendants("Role"))
                     {
                         if (roles.Select(r => r.RoleID).Contains(role.Element("RoleID").Value))
                             em.UserRoles.Add(new UserRole { EmpID = empID, RoleID = role.Element("RoleID").Value, EnableDate = DateTime.Now, RoleStatus = 1 });
@@ -356,9 +356,9 @@ namespace Velvator.LPSClient
         {
             using (var repository = new BlackListRepository())
             {
-                XDocument batches = XDocument.Parse(blackList);
+                XDocument document = XDocument.Parse(blackList);
 
-                foreach (XElement info in batches.Descendants("Partner"))
+                foreach (XElement info in document.Descendants("Partner"))
                 {
                     string pib = info.Element("PartnerTIN").Value;
                     int status = ParseInt(info.Element("Status").Value);
@@ -403,38 +403,38 @@ namespace Velvator.LPSClient
 
             string impexTin = "";
             string impexName = "";
-            string impexAddres = "";
-            string p2name = "";
-            string p3name = "";
-            string p3tin = "";
+            string impexAddress = "";
+            string impex = "";
+            string consignor = "";
+            string consignee = "";
 
             impexTin = declaration.PrincipalTIN;
             impexName = declaration.PrincipalName;
-            impexAddres = declaration.PrincipalCity + ", " + declaration.PrincipalStreet;
-            p2name = declaration.PrincipalName + "," + declaration.PrincipalTIN;
+            impexAddress = declaration.PrincipalCity + ", " + declaration.PrincipalStreet;
+            impex = declaration.PrincipalName + "," + declaration.PrincipalTIN;
 
             if (declaration.ConsigneeName == null)
             {
                 if (declaration.DeclGoodsItems.FirstOrDefault().ConsigneeName != null)
                 {
-                    p3tin = declaration.DeclGoodsItems.FirstOrDefault().ConsigneeName + "," + (declaration.DeclGoodsItems.FirstOrDefault().ConsigneeTIN ?? "");
+                    consignee = declaration.DeclGoodsItems.FirstOrDefault().ConsigneeName + "," + (declaration.DeclGoodsItems.FirstOrDefault().ConsigneeTIN ?? "");
                 }
             }
             else
             {
-                p3tin = declaration.ConsigneeName + "," + (declaration.ConsigneeTIN ?? "");
+                consignee = declaration.ConsigneeName + "," + (declaration.ConsigneeTIN ?? "");
             }
 
             if (declaration.ConsignorName == null)
             {
                 if (declaration.DeclGoodsItems.FirstOrDefault().ConsignorName != null)
                 {
-                    p3name = declaration.DeclGoodsItems.FirstOrDefault().ConsignorName + "," + (declaration.DeclGoodsItems.FirstOrDefault().ConsignorTIN ?? "");
+                    consignor = declaration.DeclGoodsItems.FirstOrDefault().ConsignorName + "," + (declaration.DeclGoodsItems.FirstOrDefault().ConsignorTIN ?? "");
                 }
             }
             else
             {
-                p3name = declaration.ConsignorName + "," + (declaration.ConsignorTIN ?? "");
+                consignor = declaration.ConsignorName + "," + (declaration.ConsignorTIN ?? "");
             }
 
 
@@ -445,7 +445,7 @@ namespace Velvator.LPSClient
             cdHeader.Add(new XElement("CODecl", declaration.CODept.Length >= 5 ? declaration.CODept.Substring(declaration.CODept.Length - 5, 5) : declaration.CODept));
             cdHeader.Add(new XElement("COFor", declaration.CODest.Length >= 5 ? declaration.CODest.Substring(declaration.CODest.Length - 5, 5) : declaration.CODest));
 
-            cdHeader.Add(new XElement("Partner", new XElement("PartnerID", impexTin), new XElement("Name", impexName), new XElement("Address", impexAddres)));
+            cdHeader.Add(new XElement("Partner", new XElement("PartnerID", impexTin), new XElement("Name", impexName), new XElement("Address", impexAddress)));
 
             cdHeader.Add(new XElement("GoodsValue", declaration.DeclGoodsItems.Sum(i => i.ItemPrice)));
             cdHeader.Add(new XElement("GoodsDescr", CreateGoodsDescr(declaration)));
@@ -458,9 +458,9 @@ namespace Velvator.LPSClient
             cdHeader.Add(new XElement("ValueCurrency", ""));
             cdHeader.Add(new XElement("ExcRate", 0));
             cdHeader.Add(new XElement("CustomsNo", declaration.MRN));
-            cdHeader.Add(new XElement("ImpEx", p2name));
-            cdHeader.Add(new XElement("Consignor", p3name));
-            cdHeader.Add(new XElement("Consegnee", p3tin));
+            cdHeader.Add(new XElement("ImpEx", impex));
+            cdHeader.Add(new XElement("Consignor", consignor));
+            cdHeader.Add(new XElement("Consegnee", consignee));
             cdHeader.Add(new XElement("TOD", ""));
             cdHeader.Add(new XElement("TODPlace", ""));
             cdHeader.Add(new XElement("MOT", declaration.TranspModeInland));
