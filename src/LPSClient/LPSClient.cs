@@ -45,8 +45,7 @@ namespace Velvator.LPSClient
             // An https URL gets TLS with the server's certificate checked.
             var bind = new BasicHttpBinding(ep.Uri.Scheme == Uri.UriSchemeHttps ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None);
             bind.ReaderQuotas.MaxStringContentLength = 819200;
-            var client = new LPSCDWSSoapClient(bind, ep);
-            return client;
+            return new LPSCDWSSoapClient(bind, ep);
         }
 
         public bool TestConnection()
@@ -71,10 +70,9 @@ namespace Velvator.LPSClient
 
             try
             {
-                string vrs = "";
-                vrs = typeof(LPSDataExchangeService).Assembly.GetName().Version.ToString();
+                string vrs = typeof(LPSDataExchangeService).Assembly.GetName().Version.ToString();
 
-                var response = LPSCDWS.SendClientVersion(AppContext.Current.OrgUnitData.OUID, vrs);
+                LPSCDWS.SendClientVersion(AppContext.Current.OrgUnitData.OUID, vrs);
             }
             catch (Exception)
             {
@@ -140,7 +138,7 @@ namespace Velvator.LPSClient
                             if (code == "0000")
                             {
                                 repo.InsertLPSLogID(declID, (int)LPSStatus.Sent, "");
-                                var stresponse = LPSCDWS.SetCustDocStatus(cdn, (int)LPSStatus.ActivationSent, AppContext.Current.OrgUnitData.OUID);
+                                LPSCDWS.SetCustDocStatus(cdn, (int)LPSStatus.ActivationSent, AppContext.Current.OrgUnitData.OUID);
                             }
                             else
                             {
@@ -172,7 +170,7 @@ namespace Velvator.LPSClient
                             if (code == "0000")
                             {
                                 repo.InsertLPSLogID(declID, (int)LPSStatus.Sent, "");
-                                var stresponse = LPSCDWS.SetCustDocStatus(cdn, (int)LPSStatus.ActivationSent, AppContext.Current.OrgUnitData.OUID);
+                                LPSCDWS.SetCustDocStatus(cdn, (int)LPSStatus.ActivationSent, AppContext.Current.OrgUnitData.OUID);
                             }
                             else
                             {
@@ -347,8 +345,7 @@ namespace Velvator.LPSClient
         {
             using (var repository = new BlackListRepository())
             {
-                int currentVersion = repository.BlackLists.Max(v => (int?)v.Version) ?? 0;
-                return currentVersion;
+                return repository.BlackLists.Max(v => (int?)v.Version) ?? 0;
             }
         }
 
@@ -471,15 +468,11 @@ namespace Velvator.LPSClient
             cdHeader.Add(new XElement("PackageDescr", ""));
             if (declaration.TransporterName != null && !String.IsNullOrEmpty(declaration.TransporterName))
             {
-                string tran_id = declaration.TransporterTIN;
-                string tr_name = declaration.TransporterName;
-                cdHeader.Add(new XElement("Transporter", new XElement("TransporterID", tran_id), new XElement("TransporterName", tr_name)));
+                cdHeader.Add(new XElement("Transporter", new XElement("TransporterID", declaration.TransporterTIN), new XElement("TransporterName", declaration.TransporterName)));
             }
             if (declaration.InvoicingPartyTIN != null && !String.IsNullOrEmpty(declaration.InvoicingPartyTIN))
             {
-                string dt_id = declaration.InvoicingPartyTIN;
-                string dt_name = declaration.InvoicingPartyName;
-                cdHeader.Add(new XElement("InvoicingParty", new XElement("InvoicingPartyID", dt_id), new XElement("InvoicingPartyName", dt_name)));
+                cdHeader.Add(new XElement("InvoicingParty", new XElement("InvoicingPartyID", declaration.InvoicingPartyTIN), new XElement("InvoicingPartyName", declaration.InvoicingPartyName)));
             }
             cdHeader.Add(new XElement("DTFee", declaration.EstCustDebt));
             cdHeader.Add(new XElement("DTFeeType", ""));

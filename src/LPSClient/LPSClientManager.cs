@@ -55,8 +55,7 @@ namespace Velvator.LPSClient
             // Uses its own short-lived client, independent of the one kept for timed exchanges.
             using (LPSClient deClient = new LPSClient())
             {
-                bool success = deClient.TestConnection();
-                return success;
+                return deClient.TestConnection();
             }
         }
 
