@@ -180,11 +180,11 @@ namespace Velvator.ViewModels
             }
             else
             {
-                using (var repDecl = new LPSLogRepository())
+                using (var repLog = new LPSLogRepository())
                 {
                     // The declaration's status-9 row gives the text; with none left (after Reset)
                     // the text is empty.
-                    var log = repDecl.All.Where(l => l.DID == decl.DID && l.LPSStatus == 9).FirstOrDefault();
+                    var log = repLog.All.Where(l => l.DID == decl.DID && l.LPSStatus == (int)LPSStatus.Error).FirstOrDefault();
                     SelectedErrorMessage = log != null ? log.ErrorMessage : "";
                 }
             }
@@ -208,13 +208,13 @@ namespace Velvator.ViewModels
                 // DID 0.
                 using (var repLog = new LPSLogRepository())
                     dids = repLog.All
-                        .Where(l => l.LPSStatus == 9)
+                        .Where(l => l.LPSStatus == (int)LPSStatus.Error)
                         .Select(l => l.DID ?? 0)
                         .ToList();
 
-                IList foundedDeclarations = repVDecl.GetDeclarations(d => dids.Contains(d.DID), null);
+                IList foundDeclarations = repVDecl.GetDeclarations(d => dids.Contains(d.DID), null);
           
-                this.Declarations = new ListCollectionView(foundedDeclarations);
+                this.Declarations = new ListCollectionView(foundDeclarations);
             }
         }
 
@@ -226,7 +226,7 @@ namespace Velvator.ViewModels
         {
             using (var rep = new LPSLogRepository())
             {
-                var logs = rep.All.Where(l => l.LPSStatus == 9);
+                var logs = rep.All.Where(l => l.LPSStatus == (int)LPSStatus.Error);
 
                 foreach (var decl in SelectedDeclarations)
                 {
@@ -280,7 +280,7 @@ namespace Velvator.ViewModels
         /// </summary>
         void ViewLoaded()
         {
-            System.Threading.ThreadStart updateViewAction1 = delegate
+            System.Threading.ThreadStart updateViewAction = delegate
             {
                 this.LoadData();
                 // The log text is read once per view load; later changes to
@@ -288,7 +288,7 @@ namespace Velvator.ViewModels
                 this.DataExchangeLog = AppContext.Current.LPSLog;
             };
 
-            GalaSoft.MvvmLight.Threading.DispatcherHelper.UIDispatcher.BeginInvoke(updateViewAction1, System.Windows.Threading.DispatcherPriority.Loaded);
+            GalaSoft.MvvmLight.Threading.DispatcherHelper.UIDispatcher.BeginInvoke(updateViewAction, System.Windows.Threading.DispatcherPriority.Loaded);
         }
 
         #endregion
