@@ -90,7 +90,7 @@ namespace Velvator.Views
 
         #region Delegates
 
-        delegate void MyDelegate();
+        delegate void UpdateLayoutDelegate();
 
         #endregion
 
@@ -101,7 +101,7 @@ namespace Velvator.Views
         /// </summary>
         private void gridDeclarations_SelectionChanged(object sender, SelectionChangeEventArgs e)
         {
-            MyDelegate updateLayout = null;
+            UpdateLayoutDelegate updateLayout = null;
 
             if (gridDeclarations.SelectedItem != null)
             {
@@ -124,7 +124,7 @@ namespace Velvator.Views
 
         private void UserControl_Loaded(object sender, RoutedEventArgs e)
         {
-            var info = Thread.CurrentThread.CurrentCulture;
+
         }
         
         private void dateperiods_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
